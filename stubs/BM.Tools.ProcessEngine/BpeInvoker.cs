@@ -8,7 +8,7 @@ namespace BM.Tools.ProcessEngine
 {
     public class ContextBase
     {
-        public Dictionary<string, object> UserData = new Dictionary<string, object>();
+        public Dictionary<string, object> UserData { get; } = new Dictionary<string, object>();
     }
 
     public interface IActivity
